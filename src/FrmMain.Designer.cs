@@ -65,6 +65,7 @@ namespace BatchLogin
             this.llblAdv6 = new System.Windows.Forms.LinkLabel();
             this.llblAdv8 = new System.Windows.Forms.LinkLabel();
             this.llblAdv9 = new System.Windows.Forms.LinkLabel();
+            this.btnClose = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbSoso)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbBing)).BeginInit();
@@ -577,11 +578,22 @@ namespace BatchLogin
             this.llblAdv9.TabStop = true;
             this.llblAdv9.Text = "linkLabel1";
             // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(345, 4);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(58, 23);
+            this.btnClose.TabIndex = 15;
+            this.btnClose.Text = "退出";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
             // FrmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(412, 472);
+            this.Controls.Add(this.btnClose);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.label31);
             this.Controls.Add(this.llblUsername);
@@ -665,5 +677,6 @@ namespace BatchLogin
         private System.Windows.Forms.LinkLabel llblAdv8;
         private System.Windows.Forms.LinkLabel llblAdv9;
         private System.Windows.Forms.PictureBox pbAdv;
+        private System.Windows.Forms.Button btnClose;
     }
 }

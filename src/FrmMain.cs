@@ -57,11 +57,13 @@ namespace BatchLogin
 
         /// <summary>
         /// Exits the whole application when this form closes, including any other open forms.
+        /// Application.Exit closes this form again, so that second close does not call it again.
         /// </summary>
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             //强制退出
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
 
@@ -193,10 +195,10 @@ namespace BatchLogin
                 HtmlElement vImage = wbYoudao.Document.Images[0];
                 HtmlElement vUrl = wbYoudao.Document.All["url"];
                 vUrl.SetAttribute("value", txtUrl.Text);
-                // Youdao uses a fixed 80 by 206 capture instead of the image's own client size.
-                bmp1 = new Bitmap(80, 206);
+                // Youdao uses a fixed 80 by 30 capture, the captcha's size, instead of the image's own client size.
+                bmp1 = new Bitmap(80, 30);
                 vImage.Style = "position: absolute; z-index: 9999; top: 0px; left: 0px";
-                wbYoudao.DrawToBitmap(bmp1, new Rectangle(new Point(0, 0), new Size(80, 206)));
+                wbYoudao.DrawToBitmap(bmp1, new Rectangle(new Point(0, 0), new Size(80, 30)));
                 pbYoudao.Image = bmp1; 
             }
             catch (Exception)
@@ -400,9 +402,9 @@ namespace BatchLogin
                 HtmlElement d1 = wbTom.Document.All["check_code"];
                 HtmlElement d2 = wbTom.Document.Forms[0];
                 d1.SetAttribute("value", txtTom.Text);
-                // The result is read in Navigated, after the form submit below has loaded the
+                // The result is read in DocumentCompleted, after the form submit below has loaded the
                 // reply page, not right after InvokeMember.
-                wbTom.Navigated += new WebBrowserNavigatedEventHandler((sender, args) =>
+                wbTom.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((sender, args) =>
                          {
                              WebBrowser wb = sender as WebBrowser;
 
@@ -444,7 +446,7 @@ namespace BatchLogin
                 HtmlElement d1 = wbYoudao.Document.All["checkCode"];
                 HtmlElement d2 = wbYoudao.Document.Forms[0];
                 d1.SetAttribute("value", txtYoudao.Text);
-                wbYoudao.Navigated += new WebBrowserNavigatedEventHandler((sender, args) =>
+                wbYoudao.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((sender, args) =>
                          {
                              WebBrowser wb = sender as WebBrowser;
 
@@ -577,13 +579,13 @@ namespace BatchLogin
         {
             try
             {
-                // Navigated also fires when the captcha is refreshed in the same browser. The flag
+                // DocumentCompleted also fires when the captcha is refreshed in the same browser. The flag
                 // lets the failure message appear only for navigations caused by this submit.
                 sogouSubClick = true;//搜狗提交标识
                 HtmlElement d1 = wbSogou.Document.All["feedbackCode"];
                 HtmlElement d2 = wbSogou.Document.All["submitButton"];
                 d1.SetAttribute("value", txtSogou.Text);
-                wbSogou.Navigated += new WebBrowserNavigatedEventHandler((sender, args) =>
+                wbSogou.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((sender, args) =>
                          {
                              WebBrowser wb = sender as WebBrowser;
 
@@ -611,7 +613,7 @@ namespace BatchLogin
                              }
                          });
                 // Clicks the page's own submit button so the form posts inside wbSogou, and its
-                // reply arrives through Navigated.
+                // reply arrives through DocumentCompleted.
                 d2.InvokeMember("click");
             }
             catch (Exception ex)
