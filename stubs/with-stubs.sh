@@ -18,7 +18,7 @@ cd - > /dev/null
 mono "$stubs/bin/Sites.exe" "$port" "$HOME/site.pfx" &
 pid=$!
 trap 'kill $pid; rm -rf "$HOME"' EXIT
-until (: > /dev/tcp/127.0.0.1/$port) 2>/dev/null; do sleep 0.2; done
+until (: > /dev/tcp/127.0.0.1/$port) 2>/dev/null; do kill -0 $pid; sleep 0.2; done
 export http_proxy=http://127.0.0.1:$port LANG=C.UTF-8 MONO_BROWSER_ENGINE=webkit MONO_PATH=$stubs/bin
 set +e
 "$@"
