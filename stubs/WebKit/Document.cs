@@ -80,7 +80,7 @@ namespace Mono.WebKit
 
         Element FormOf(Element input)
         {
-            foreach (Element form in root.Find(e => e.TagName == "FORM"))
+            foreach (Element form in Forms)
                 if (form.Find(e => e == input).Count > 0)
                     return form;
             throw new InvalidOperationException("The button is in no form.");
@@ -89,9 +89,9 @@ namespace Mono.WebKit
         void Submit(Element form, Element button)
         {
             List<string> fields = new List<string>();
-            foreach (Element input in form.Find(e => e.TagName == "INPUT"))
+            foreach (Element input in form.GetElementsByTagName("input"))
             {
-                string type = input.GetAttribute("type").ToLowerInvariant(), name = input.HasAttribute("name") ? input.GetAttribute("name") : "";
+                string type = input.GetAttribute("type").ToLowerInvariant(), name = input.GetAttribute("name");
                 if (name != "" && (input == button || type == "" || type == "text" || type == "hidden" || type == "password"))
                     fields.Add(WebUtility.UrlEncode(name) + "=" + WebUtility.UrlEncode(input.GetAttribute("value")));
             }
