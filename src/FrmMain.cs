@@ -81,6 +81,8 @@ namespace BatchLogin
                 // A fresh browser is made on each load. The submit handler later reads the hidden
                 // ivc value from this same instance, so the code typed must belong to the newest
                 // captcha.
+                if (wbBaidu != null)
+                    wbBaidu.Dispose();
                 wbBaidu = new WebBrowser();
                 wbBaidu.Navigate("http://utility.baidu.com/addurl/validcode.php");
                 Bitmap bmp1 = null;
@@ -122,6 +124,8 @@ namespace BatchLogin
         {
             try
             {
+                if (wbTom != null)
+                    wbTom.Dispose();
                 wbTom = new WebBrowser();
                 wbTom.Navigate("http://search.tom.com/tools/weblog/log.php");
                 wbTom.ScriptErrorsSuppressed = true;
@@ -150,6 +154,8 @@ namespace BatchLogin
         {
             try
             {
+                if (wbTom != null)
+                    wbTom.Dispose();
                 wbTom = new WebBrowser();
                 wbTom.Navigate("http://search.tom.com/tools/weblog/log.php");
                 wbTom.ScriptErrorsSuppressed = true;
@@ -184,6 +190,8 @@ namespace BatchLogin
         {
             try
             {
+                if (wbYoudao != null)
+                    wbYoudao.Dispose();
                 wbYoudao = new WebBrowser();
                 wbYoudao.Navigate("http://tellbot.youdao.com/report_thanks");
                 Bitmap bmp1 = null;
@@ -218,6 +226,8 @@ namespace BatchLogin
         {
             try
             {
+                if (wbYahoo != null)
+                    wbYahoo.Dispose();
                 wbYahoo = new WebBrowser();
                 wbYahoo.Navigate("http://search.help.cn.yahoo.com/h4_4.html");
                 Bitmap bmp1 = null;
@@ -246,6 +256,8 @@ namespace BatchLogin
         {
             try
             {
+                if (wbYahoo != null)
+                    wbYahoo.Dispose();
                 wbYahoo = new WebBrowser();
                 wbYahoo.Navigate("http://search.help.cn.yahoo.com/h4_4.html");
                 Bitmap bmp1 = null;
@@ -279,6 +291,8 @@ namespace BatchLogin
         {
             try
             {
+                if (wbBing != null)
+                    wbBing.Dispose();
                 wbBing = new WebBrowser();
                 wbBing.Navigate("https://ssl.bing.com/webmaster/SubmitSitePage.aspx");
                 Bitmap bmp1 = null;
@@ -682,6 +696,8 @@ namespace BatchLogin
         {
             try
             {
+                if (wbSoso != null)
+                    wbSoso.Dispose();
                 wbSoso = new WebBrowser();
                 // The random query value forces a new captcha page instead of a cached one.
                 wbSoso.Navigate("http://www.soso.com/help/usb/urlsubmit.shtml?" + new Random().NextDouble());
@@ -712,6 +728,8 @@ namespace BatchLogin
         {
             try
             {
+                if (wbSoso != null)
+                    wbSoso.Dispose();
                 wbSoso = new WebBrowser();
                 wbSoso.Navigate("http://www.soso.com/help/usb/urlsubmit.shtml");
                 Bitmap bmp1 = null;

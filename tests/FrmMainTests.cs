@@ -180,6 +180,19 @@ namespace BatchLogin.Tests
         }
 
         [Test]
+        public void ReloadingACaptchaDisposesTheBrowserItReplaces()
+        {
+            foreach (Engine engine in new[] { Baidu, Tom, Youdao, Yahoo, Bing, Soso })
+            {
+                FieldInfo browser = typeof(FrmMain).GetField("wb" + engine.Box.Substring(3), BindingFlags.NonPublic | BindingFlags.Static);
+                Click(engine.Captcha);
+                WebBrowser first = (WebBrowser)browser.GetValue(null);
+                Click(engine.Captcha);
+                Assert.IsTrue(first.IsDisposed, engine.Site);
+            }
+        }
+
+        [Test]
         public void SubmitBeforeAnyCaptchaAsksForOne()
         {
             List<string> texts = Messages(() => Find<Button>("btnSogou").PerformClick());
