@@ -420,8 +420,6 @@ namespace BatchLogin
                 // reply page, not right after InvokeMember.
                 wbTom.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((sender, args) =>
                          {
-                             WebBrowser wb = sender as WebBrowser;
-
                              if (wbTom.ReadyState == WebBrowserReadyState.Complete)
                              {
                                  //直接通过提交返回界面携带的页面长度2510来判断是否正确返回
@@ -462,8 +460,6 @@ namespace BatchLogin
                 d1.SetAttribute("value", txtYoudao.Text);
                 wbYoudao.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((sender, args) =>
                          {
-                             WebBrowser wb = sender as WebBrowser;
-
                              if (wbYoudao.ReadyState == WebBrowserReadyState.Complete)
                              {
                                  if (wbYoudao.DocumentText.IndexOf("提交成功") > 0)
@@ -601,8 +597,6 @@ namespace BatchLogin
                 d1.SetAttribute("value", txtSogou.Text);
                 wbSogou.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((sender, args) =>
                          {
-                             WebBrowser wb = sender as WebBrowser;
-
                              if (wbSogou.ReadyState == WebBrowserReadyState.Complete)
                              {
                                  if (wbSogou.Document.Body.InnerText.IndexOf("非常感谢您的支持") > 0)
