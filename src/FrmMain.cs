@@ -554,8 +554,7 @@ namespace BatchLogin
                 // page.
                 string uploadData = "url=" + txtUrl.Text + "&userAnswer=" + txtBing.Text + "&submit_url=提交 URL";
                 client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                byte[] UploadData = System.Text.Encoding.Default.GetBytes(uploadData);
-                byte[] responseArray = client.UploadData("https://ssl.bing.com/webmaster/toolbox/SubmitSitePage", "POST", UploadData);
+                byte[] responseArray = client.UploadData("https://ssl.bing.com/webmaster/toolbox/SubmitSitePage", "POST", System.Text.Encoding.Default.GetBytes(uploadData));
                 // This reply is decoded as UTF-8, unlike the other engines, which use the system
                 // default encoding.
                 string s = System.Text.Encoding.UTF8.GetString(responseArray);
