@@ -150,7 +150,7 @@ namespace BatchLogin
         /// Same as Tom() but refreshes the page afterwards. The string parameter is only there to
         /// pick this overload.
         /// </summary>
-        private void Tom(string sad)
+        private void Tom(string afterSubmit)
         {
             try
             {
@@ -252,7 +252,7 @@ namespace BatchLogin
         /// <summary>
         /// Yahoo variant that reloads after a submit; the parameter only selects the overload.
         /// </summary>
-        private void Yahoo(string sd)
+        private void Yahoo(string afterSubmit)
         {
             try
             {
@@ -373,8 +373,8 @@ namespace BatchLogin
         {
             try
             {
-                HtmlElement hidde = wbBaidu.Document.All["ivc"];
-                string hiddenInputs = hidde.OuterHtml;
+                HtmlElement vHidden = wbBaidu.Document.All["ivc"];
+                string hiddenInputs = vHidden.OuterHtml;
                 WebClient client = new WebClient();
                 //把程序放入上传数据包
                 string uploadData = "url=" + txtUrl.Text + "&code=" + txtBaidu.Text + "&ivc=" + hiddenInputs.Substring(hiddenInputs.IndexOf("value=") + 6, 12);
@@ -413,9 +413,9 @@ namespace BatchLogin
         {
             try
             {
-                HtmlElement d1 = wbTom.Document.All["check_code"];
-                HtmlElement d2 = wbTom.Document.Forms[0];
-                d1.SetAttribute("value", txtTom.Text);
+                HtmlElement vCode = wbTom.Document.All["check_code"];
+                HtmlElement vForm = wbTom.Document.Forms[0];
+                vCode.SetAttribute("value", txtTom.Text);
                 // The result is read in DocumentCompleted, after the form submit below has loaded the
                 // reply page, not right after InvokeMember.
                 wbTom.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((sender, args) =>
@@ -434,7 +434,7 @@ namespace BatchLogin
                          });
                 // The handler must be attached before submitting, or the reply navigation could be
                 // missed.
-                d2.InvokeMember("submit");
+                vForm.InvokeMember("submit");
             }
             catch (Exception ex)
             {
@@ -455,9 +455,9 @@ namespace BatchLogin
         {
             try
             {
-                HtmlElement d1 = wbYoudao.Document.All["checkCode"];
-                HtmlElement d2 = wbYoudao.Document.Forms[0];
-                d1.SetAttribute("value", txtYoudao.Text);
+                HtmlElement vCode = wbYoudao.Document.All["checkCode"];
+                HtmlElement vForm = wbYoudao.Document.Forms[0];
+                vCode.SetAttribute("value", txtYoudao.Text);
                 wbYoudao.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((sender, args) =>
                          {
                              if (wbYoudao.ReadyState == WebBrowserReadyState.Complete)
@@ -488,7 +488,7 @@ namespace BatchLogin
                                  txtYoudao.SelectAll();
                              }
                          });
-                d2.InvokeMember("submit");
+                vForm.InvokeMember("submit");
             }
             catch (Exception ex)
             {
@@ -508,8 +508,8 @@ namespace BatchLogin
         {
             try
             {
-                HtmlElement hidde = wbYahoo.Document.All["secdata"];
-                string hiddenInputs = hidde.OuterHtml;
+                HtmlElement vHidden = wbYahoo.Document.All["secdata"];
+                string hiddenInputs = vHidden.OuterHtml;
                 // Strips the tag text around the hidden secdata input, leaving only its value. For
                 // example, <INPUT type=hidden name=secdata value=abc> becomes abc. This depends on
                 // the attributes being rendered unquoted, in exactly these spellings.
@@ -591,9 +591,9 @@ namespace BatchLogin
                 // DocumentCompleted also fires when the captcha is refreshed in the same browser. The flag
                 // lets the failure message appear only for navigations caused by this submit.
                 sogouSubClick = true;//搜狗提交标识
-                HtmlElement d1 = wbSogou.Document.All["feedbackCode"];
-                HtmlElement d2 = wbSogou.Document.All["submitButton"];
-                d1.SetAttribute("value", txtSogou.Text);
+                HtmlElement vCode = wbSogou.Document.All["feedbackCode"];
+                HtmlElement vSubmit = wbSogou.Document.All["submitButton"];
+                vCode.SetAttribute("value", txtSogou.Text);
                 wbSogou.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((sender, args) =>
                          {
                              if (wbSogou.ReadyState == WebBrowserReadyState.Complete)
@@ -621,7 +621,7 @@ namespace BatchLogin
                          });
                 // Clicks the page's own submit button so the form posts inside wbSogou, and its
                 // reply arrives through DocumentCompleted.
-                d2.InvokeMember("click");
+                vSubmit.InvokeMember("click");
             }
             catch (Exception ex)
             {
@@ -717,7 +717,7 @@ namespace BatchLogin
         /// Soso variant without the cache-busting query, refreshed at the end; the parameter only
         /// selects the overload.
         /// </summary>
-        private void Soso(string sds)
+        private void Soso(string afterSubmit)
         {
             try
             {
